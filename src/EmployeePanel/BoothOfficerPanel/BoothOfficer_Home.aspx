@@ -1,0 +1,3 @@
+<%@ Page Language="C#" %>
+<h1>Booth Officer Home</h1>
+<%= Session["officername"] %>

@@ -1,0 +1,3 @@
+<%@ Page Language="C#" %>
+<h1>Head of Department Home</h1>
+<%= Session["hodname"] %>

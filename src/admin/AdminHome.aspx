@@ -1,0 +1,3 @@
+<%@ Page Language="C#" %>
+<h1>Admin Home</h1>
+<%= Session["Adminname"] %>
