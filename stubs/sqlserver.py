@@ -1,5 +1,4 @@
 # Stands in for Microsoft SQL Server: answers SqlClient in TDS on 127.0.0.1:1433 from a SQLite file.
-# Usage: sqlserver.py DATABASE SCHEMA (a new DATABASE is made from SCHEMA)
 import io, os, socketserver, sqlite3, struct, sys
 
 COLLATION = b'\x09\x04\xd0\x00\x34'
@@ -14,8 +13,7 @@ def parameters(stream):
     while size := stream.read(1):
         key, status, kind = stream.read(2 * size[0]).decode('utf-16-le'), stream.read(1), number(1)
         if kind == 0x26:  # INTN: max size, size, value
-            value = stream.read(number(2) >> 8)
-            value = int.from_bytes(value, 'little', signed=True) if value else None
+            value = int.from_bytes(stream.read(number(2) >> 8), 'little', signed=True)
         elif kind == 0xE7:  # NVARCHAR: max size, collation, value; nvarchar(max) in chunks
             if number(7) & 0xFFFF == 0xFFFF:
                 value = None if number(8) == 2 ** 64 - 1 else b''.join(iter(lambda: stream.read(number(4)), b''))
@@ -23,8 +21,6 @@ def parameters(stream):
                 value = number(2)
                 value = None if value == 0xFFFF else stream.read(value)
             value = value if value is None else value.decode('utf-16-le')
-        else:
-            raise ValueError('parameter type %d is not supported' % kind)
         values.append((key[1:], value))
     return values
 
