@@ -42,8 +42,9 @@ public partial class _Default : System.Web.UI.Page
             u.Email = TextBox5.Text;
             u.Gender = RadioButtonList1.SelectedItem.Text;
             p.GrievanceDetail = TextBox6.Text;
-            string filename = "~/Document_img/" + System.IO.Path.GetFileName(FileUpload1.PostedFile.FileName);
-            FileUpload1.PostedFile.SaveAs(Server.MapPath(filename));
+            string filename = FileUpload1.HasFile ? "~/Document_img/" + s3 + "_" + System.IO.Path.GetFileName(FileUpload1.PostedFile.FileName) : null;
+            if (filename != null)
+                FileUpload1.PostedFile.SaveAs(Server.MapPath(filename));
             u.Document = filename;
             p.insGrievance(p);
             bool b = u.RegisterUser(u);

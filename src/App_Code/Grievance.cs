@@ -20,8 +20,8 @@ public class Grievance
         cmd.Parameters.AddWithValue("@FKDeptID", g.FKDeptID);
         cmd.Parameters.AddWithValue("@GrievanceDetail", g.GrievanceDetail);
         mCon.MyConn().Open();
-        cmd.ExecuteNonQuery();
-        mCon.MyConn().Close();
+        try { cmd.ExecuteNonQuery(); }
+        finally { mCon.MyConn().Close(); }
         return true;
     }
 
@@ -32,8 +32,7 @@ public class Grievance
         cmd.Parameters.AddWithValue("@GrievanceReminder", g.GrievanceReminder);
         cmd.Parameters.AddWithValue("@GrievanceID", g.GrievanceID);
         mCon.MyConn().Open();
-        int rows = cmd.ExecuteNonQuery();
-        mCon.MyConn().Close();
-        return rows > 0;
+        try { return cmd.ExecuteNonQuery() > 0; }
+        finally { mCon.MyConn().Close(); }
     }
 }

@@ -42,8 +42,8 @@ public class CitizenData
         cmd.Parameters.AddWithValue("@Document", (object)user.Document ?? DBNull.Value);
         cmd.Parameters.AddWithValue("@Gender", (object)user.Gender ?? DBNull.Value);
         mCon.MyConn().Open();
-        cmd.ExecuteNonQuery();
-        mCon.MyConn().Close();
+        try { cmd.ExecuteNonQuery(); }
+        finally { mCon.MyConn().Close(); }
         return true;
     }
 }
