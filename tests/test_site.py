@@ -1,4 +1,3 @@
-# Runs the site from start.sh on a database of its own.
 import os, re, signal, sqlite3, subprocess, tempfile, time, unittest, urllib.request
 
 ROOT = os.path.abspath(os.path.dirname(__file__) + '/..')
@@ -22,11 +21,10 @@ def tearDownModule():
 
 
 def open_page(path, document='', **fields):
-    # posts the page's form back with its hidden fields, these fields and a document
     url = 'http://127.0.0.1:8080/' + path
     if fields:
         fields.update(re.findall(r'name="(__\w+)" id="\w+" value="([^"]*)"', open_page(path)))
-        fields['FileUpload1"; filename="' + document] = 'a bill'
+        fields['FileUpload1"; filename="' + document] = document and 'a bill'
         body = ''.join('--X\r\nContent-Disposition: form-data; name="%s"\r\n\r\n%s\r\n' % item for item in fields.items()) + '--X--'
         url = urllib.request.Request(url, body.encode(), {'Content-Type': 'multipart/form-data; boundary=X'})
     return browser.open(url, timeout=99).read().decode()
@@ -45,11 +43,12 @@ class SiteTest(unittest.TestCase):
         citizen = dict(TextBox1='Asha', TextBox7='Rao', TextBox3='411001', RadioButtonList1='Female', TextBox6='No water', Button1='')
         open_page('Default.aspx', DropDownList1='0', **citizen)
         self.assertEqual(query('select count(*) from Citizen'), [(0,)])
-        page = open_page('Default.aspx', 'bill.txt', DropDownList1='2', **citizen)
-        self.addCleanup(os.remove, ROOT + '/src/Document_img/bill.txt')  # an error where it was not saved
+        grievance_id = re.search(r'GrievanceID is (\w{10})\.', open_page('Default.aspx', 'bill.txt', DropDownList1='2', **citizen))[1]
+        self.addCleanup(os.remove, ROOT + '/src/Document_img/%s_bill.txt' % grievance_id)  # an error where it was not saved
         self.assertEqual(query("select FKDeptID, GrievanceDetail, CitizenFname, CitizenLname, Pincode, Gender, Document from "
-                               "Grievance, Citizen where GrievanceID = '%s'" % re.search(r'GrievanceID is (\w{10})\.', page)[1]),
-                         [(2, 'No water', 'Asha', 'Rao', 411001, 'Female', '~/Document_img/bill.txt')])
+                               "Grievance, Citizen where GrievanceID = '%s'" % grievance_id),
+                         [(2, 'No water', 'Asha', 'Rao', 411001, 'Female', '~/Document_img/%s_bill.txt' % grievance_id)])
+        self.assertIn('GrievanceID is', open_page('Default.aspx', DropDownList1='2', **citizen))
 
     def test_lodge_reminder(self):
         query("insert into Grievance (GrievanceID) values ('A1B2C3D4E5')")
