@@ -8,7 +8,7 @@ using System.ComponentModel.DataAnnotations;
 public class CitizenData
 {
     MyConnection mCon = new MyConnection();
-    public int Citizenld { get; set; }
+    public int CitizenId { get; set; }
 
     public string CitizenFname { get; set; }
 
