@@ -8,7 +8,7 @@ public class Admin
 
     public string password { get; set; }
 
-    public DataTable Admindata1(Admin ad)
+    public DataTable Admindata(Admin ad)
     {
         SqlDataAdapter da = new SqlDataAdapter("select * from Admin where username=@username and password=@password", mCon.MyConn());
         da.SelectCommand.Parameters.AddWithValue("@username", ad.username);

@@ -21,7 +21,7 @@ public partial class EmployeePanel_Login : System.Web.UI.Page
         {
             a.username = txtUserName.Text;
             a.password = txtPassword.Text;
-            DataTable dt = a.Admindata1(a);
+            DataTable dt = a.Admindata(a);
             if (dt.Rows.Count > 0)
             {
                 string uname = dt.Rows[0]["username"].ToString();
