@@ -42,13 +42,13 @@ public partial class EmployeePanel_Login : System.Web.UI.Page
             if (dt.Rows.Count > 0)
             {
 
-                string uname1 = dt.Rows[0]["Role"].ToString();
-                if (uname1 == "Head of Department")
+                string role = dt.Rows[0]["Role"].ToString();
+                if (role == "Head of Department")
                 {
                     Session["hodname"] = dt.Rows[0]["EmpName"].ToString();
                     Response.Redirect("HODPanel/HOD_Home.aspx");
                 }
-                else if (uname1 == "Booth Officer")
+                else if (role == "Booth Officer")
                 {
                     Session["officername"] = dt.Rows[0]["EmpName"].ToString();
                     Response.Redirect("BoothOfficerPanel/BoothOfficer_Home.aspx");
