@@ -47,8 +47,7 @@ public partial class _Default : System.Web.UI.Page
                 FileUpload1.PostedFile.SaveAs(Server.MapPath(filename));
             u.Document = filename;
             p.insGrievance(p);
-            bool b = u.RegisterUser(u);
-            if (b)
+            if (u.RegisterUser(u))
             {
 
                 Response.Write("<script>alert('Your GrievanceID is " + s3 + ". Please Note Down it For Future Reference..')</script>");

@@ -17,8 +17,7 @@ public partial class LodgeReminder : System.Web.UI.Page
     {
         g.GrievanceID = TextBox1.Text;
         g.GrievanceReminder = TextBox2.Text ;
-        bool b = g.InstGrievanceReminder(g);
-        if (b)
+        if (g.InstGrievanceReminder(g))
         {
             Response.Write("<script>alert('Reminder for Grievance is Registered...')</script>");
         }
