@@ -30,8 +30,8 @@ public partial class _Default : System.Web.UI.Page
         if (Convert.ToInt32(DropDownList1.SelectedValue) != 0)
         {
 
-            string s3 = Guid.NewGuid().ToString().Replace("-", "").ToUpper().Remove(10, 22);
-            p.GrievanceID = s3;
+            string grievanceId = Guid.NewGuid().ToString().Replace("-", "").ToUpper().Remove(10, 22);
+            p.GrievanceID = grievanceId;
             p.FKDeptID = Convert.ToInt32(DropDownList1.SelectedValue);
             u.CitizenFname = TextBox1.Text;
             u.CitizenLname = TextBox7.Text;
@@ -42,7 +42,7 @@ public partial class _Default : System.Web.UI.Page
             u.Email = TextBox5.Text;
             u.Gender = RadioButtonList1.SelectedItem.Text;
             p.GrievanceDetail = TextBox6.Text;
-            string filename = FileUpload1.HasFile ? "~/Document_img/" + s3 + "_" + System.IO.Path.GetFileName(FileUpload1.PostedFile.FileName) : null;
+            string filename = FileUpload1.HasFile ? "~/Document_img/" + grievanceId + "_" + System.IO.Path.GetFileName(FileUpload1.PostedFile.FileName) : null;
             if (filename != null)
                 FileUpload1.PostedFile.SaveAs(Server.MapPath(filename));
             u.Document = filename;
@@ -50,7 +50,7 @@ public partial class _Default : System.Web.UI.Page
             if (u.RegisterUser(u))
             {
 
-                Response.Write("<script>alert('Your GrievanceID is " + s3 + ". Please Note Down it For Future Reference..')</script>");
+                Response.Write("<script>alert('Your GrievanceID is " + grievanceId + ". Please Note Down it For Future Reference..')</script>");
                
             }
             else
