@@ -42,9 +42,12 @@ public partial class _Default : System.Web.UI.Page
             u.Email = TextBox5.Text;
             u.Gender = RadioButtonList1.SelectedItem.Text;
             p.GrievanceDetail = TextBox6.Text;
-            string filename = FileUpload1.HasFile ? "~/Document_img/" + grievanceId + "_" + System.IO.Path.GetFileName(FileUpload1.PostedFile.FileName) : null;
-            if (filename != null)
+            string filename = null;
+            if (FileUpload1.HasFile)
+            {
+                filename = "~/Document_img/" + grievanceId + "_" + System.IO.Path.GetFileName(FileUpload1.PostedFile.FileName);
                 FileUpload1.PostedFile.SaveAs(Server.MapPath(filename));
+            }
             u.Document = filename;
             p.insGrievance(p);
             if (u.RegisterUser(u))

@@ -37,7 +37,7 @@ def query(sql):
 class SiteTest(unittest.TestCase):
     def test_plain_pages(self):
         for path in ['ContactUs', 'Status', 'Grievance1/About', 'Grievance1/Homepage']:
-            self.assertIn('</h1>', open_page(path + '.aspx'))  # any other answer than 200 raises
+            self.assertIn('</h1>', open_page(path + '.aspx'))
 
     def test_lodge_grievance(self):
         citizen = dict(TextBox1='Asha', TextBox7='Rao', TextBox3='411001', RadioButtonList1='Female', TextBox6='No water', Button1='')
